@@ -2,19 +2,13 @@
 
 namespace Erp.UI.Rpt.RMAForm
 {
-    using Ice.Lib;
     using Ice.Lib.Framework;
     using Ice.Lib.Searches;
-    using Ice.Lib.ExtendedProps;
-    using Ice.Lib.Customization;
     using Ice.UI.FormFunctions;
     using System.ComponentModel;
     using System.Windows.Forms;
     using System.Drawing;
-    using Ice;
     using Ice.Core;
-    using Ice.Adapters;
-    using Ice.Contracts;
     
 
 

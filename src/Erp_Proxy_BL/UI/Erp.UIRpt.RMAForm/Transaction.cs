@@ -4,17 +4,10 @@ namespace Erp.UI.Rpt.RMAForm
 {
     using System;
 	using System.Data;
-    using Ice.Lib;
     using Ice.Lib.Searches;
     using Ice.Lib.Framework;
-    using Ice.Lib.ExtendedProps;
-    using Ice.Lib.Session;
-    using Ice.Lib.Reports;
-    using Ice.Contracts;
     using Ice.Core;
-    using Ice.Adapters;
 	using Erp.Adapters;
-	using Erp.BO;
     
 	public class Transaction : Ice.Lib.Framework.EpiReportTransaction
 	{
