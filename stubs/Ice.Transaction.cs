@@ -22,16 +22,7 @@ namespace Ice.Lib.Framework
 
     public class EpiNotifyArgs : EventArgs
     {
-        public EpiNotifyArgs(object sender, int row, int column)
-        {
-            Sender = sender;
-            Row = row;
-            Column = column;
-        }
-
-        public object Sender { get; }
-        public int Row { get; }
-        public int Column { get; }
+        public EpiNotifyArgs(object sender, int row, int column) { }
     }
 
     public class RuleAction
