@@ -1,7 +1,7 @@
 // Stand-in for the ERP client framework (Ice.Lib.Framework): the transaction, the report transaction,
 // the data view with its row rules, and the message helpers, with only what the RMA Form files call.
-// The report transaction talks to the server through its adapter... hooks; the agent's schedules come
-// from the application server stand-in (AppServer).
+// The report transaction reaches the server through its adapter hooks, which the report's own
+// transaction fills; the agent's schedules come from the application server stand-in (AppServer).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -97,7 +97,7 @@ namespace Ice.Lib.Framework
 
         public int Row => view != null && view.Count > 0 ? 0 : -1;
 
-        public int Column { get; set; } = -1;
+        public int Column { get; } = -1;
 
         public void AddRowRule(RowRule rule) { rules.Add(rule); }
 

@@ -85,16 +85,18 @@ namespace RMAForm.Tests
         }
 
         [Fact]
-        public void PrintFollowsTheSessionsPrintOptionAndPrintServerOverridesIt()
+        public void PrintFollowsTheSessionsPrintOptionAndPrintServerOrClientChooses()
         {
             Dialog.Open(null, (form, trans) =>
             {
                 Dialog.Click(form, "MainMenu", "FileMenu", "PrintTool");
                 Dialog.Click(form, "MainMenu", "FileMenu", "PrintServerTool");
+                Dialog.Click(form, "MainMenu", "FileMenu", "PrintClientTool");
             }, "Client");
             DataRow[] tasks = Dialog.Stored("SysTask");
             Assert.Equal(new object[] { "Print", "Client" }, new[] { tasks[0]["AutoAction"], tasks[0]["PrintLocation"] });
             Assert.Equal(new object[] { "Print", "Server" }, new[] { tasks[1]["AutoAction"], tasks[1]["PrintLocation"] });
+            Assert.Equal(new object[] { "Print", "Client" }, new[] { tasks[2]["AutoAction"], tasks[2]["PrintLocation"] });
         }
 
         [Fact]
