@@ -138,7 +138,6 @@ namespace Ice.Lib.Framework
     public class EpiTransaction : IDisposable
     {
         private readonly Dictionary<string, EpiDataView> views = new Dictionary<string, EpiDataView>();
-        private TransactionEvent currentEvent;
 
         public EpiTransaction(object sender)
         {
@@ -157,7 +156,8 @@ namespace Ice.Lib.Framework
 
         public void SetupCallContext() { }
 
-        public void SetCurrentEvent(TransactionEvent transactionEvent) { currentEvent = transactionEvent; }
+        // The stand-in raises no transaction events: there is nothing to keep.
+        public void SetCurrentEvent(TransactionEvent transactionEvent) { }
 
         public virtual bool Delete() { return false; }
 
