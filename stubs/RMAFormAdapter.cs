@@ -139,7 +139,9 @@ namespace Erp.Adapters
         {
             DataRow row = Find(AppServer.Load(), Defaults, r => IsDefaultsOf(r, ""));
             if (row == null) return false;
-            Copy(row, Param, Identity);
+            // The form's RMA stays, and so does an agent task's schedule, which the form does not let change.
+            string[] kept = (int)Param["AgentTaskNum"] == 0 ? new[] { "RMANum" } : new[] { "RMANum", "AgentSchedNum" };
+            Copy(row, Param, Identity.Concat(kept).ToArray());
             return true;
         }
 

@@ -165,12 +165,13 @@ namespace RMAForm.Tests
                 Dialog.Click(form, "MainMenu", "ActionsMenu", "DefSaveTool");
                 Assert.Equal("Defaults saved.", trans.StatusPanel.Text);
             });
-            Dialog.Open(null, (form, trans) =>
+            Dialog.Open(new LaunchFormOptions { ValueIn = "7" }, (form, trans) =>
             {
                 TextBox user = Dialog.Find<TextBox>(form, "txtUser");
                 Assert.Equal("", user.Text);
                 Dialog.Click(form, "MainMenu", "ActionsMenu", "DefGetTool");
                 Assert.Equal("my default", user.Text);
+                Assert.Equal(7, Dialog.Param(trans)["RMANum"]);
                 Dialog.Click(form, "MainMenu", "ActionsMenu", "DefRemoveTool");
                 Assert.Equal("Defaults removed.", trans.StatusPanel.Text);
                 user.Text = "changed";
@@ -185,6 +186,7 @@ namespace RMAForm.Tests
         {
             Dialog.Open(null, (form, trans) =>
             {
+                Dialog.Click(form, "MainMenu", "ActionsMenu", "DefSaveTool");
                 Dialog.Find<ComboBox>(form, "cboSchedule").SelectedIndex = 1;
                 Dialog.Find<TextBox>(form, "txtUser").Text = "nightly";
                 Dialog.Click(form, "Standard Tools", "PrintTool");
@@ -194,6 +196,7 @@ namespace RMAForm.Tests
                 TextBox user = Dialog.Find<TextBox>(form, "txtUser");
                 Assert.Equal("nightly", user.Text);
                 Assert.False(Dialog.Find<ComboBox>(form, "cboSchedule").Enabled);
+                Dialog.Click(form, "MainMenu", "ActionsMenu", "DefGetTool");
                 user.Text = "nightly, changed";
                 Dialog.Click(form, "Standard Tools", "PrintTool");
             });
