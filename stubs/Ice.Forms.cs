@@ -86,7 +86,19 @@ namespace Ice.Lib.Framework
         protected virtual void OnClickUndo() { }
         protected virtual void OnClickClear() { }
         protected virtual void OnClickSearch(SearchOptions options) { }
-        protected virtual void OnClickMiscTool(string ToolKey) { }
+
+        // Edit > Cut, Copy and Paste (and their shortcuts) work on the text box that has the focus.
+        protected virtual void OnClickMiscTool(string ToolKey)
+        {
+            Control active = ActiveControl;
+            while (active is ContainerControl) active = ((ContainerControl)active).ActiveControl;
+            TextBoxBase text = active as TextBoxBase;
+            if (text == null) return;
+            if (ToolKey == "CutTool") text.Cut();
+            if (ToolKey == "CopyTool") text.Copy();
+            if (ToolKey == "PasteTool") text.Paste();
+        }
+
         protected virtual void SetDisplay() { }
         protected virtual void OnFormLoaded() { }
 

@@ -68,7 +68,13 @@ namespace RMAForm.Tests
             {
                 Dialog.Find<ComboBox>(form, "cboStyle").SelectedIndex = 1;
                 Dialog.Find<ComboBox>(form, "cboArchive").SelectedIndex = 2;
-                Dialog.Find<TextBox>(form, "txtUser").Text = "Returns for March";
+                TextBox user = Dialog.Find<TextBox>(form, "txtUser");
+                user.Text = "Returns for March";
+                form.ActiveControl = user;
+                user.SelectAll();
+                Dialog.Click(form, "MainMenu", "EditMenu", "CutTool");
+                Assert.Equal("", user.Text);
+                Dialog.Click(form, "MainMenu", "EditMenu", "PasteTool");
                 Dialog.Click(form, "Standard Tools", "PrintPreviewTool");
                 Assert.Equal("Preview submitted as task 1.", trans.StatusPanel.Text);
                 Dialog.Click(form, "MainMenu", "FileMenu", "GenerateTool");
