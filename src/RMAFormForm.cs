@@ -68,7 +68,7 @@ namespace Erp.UI.Rpt.RMAForm
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            Infragistics.Win.UltraWinStatusBar.UltraStatusPanel sbpPanel1 = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
+            Infragistics.Win.UltraWinStatusBar.UltraStatusPanel sbpPanelStatus = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RMAFormForm));
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel sbpPanelCompany = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel sbpPanelDate = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
@@ -81,7 +81,7 @@ namespace Erp.UI.Rpt.RMAForm
             Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool4 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ToolsMenu");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool5 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ActionsMenu");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool6 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("HelpMenu");
-            Infragistics.Win.UltraWinToolbars.UltraToolbar _TopMenuToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Standard Tools");
+            Infragistics.Win.UltraWinToolbars.UltraToolbar _StandardToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Standard Tools");
             Infragistics.Win.UltraWinToolbars.ButtonTool NewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("NewTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool DeleteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("DeleteTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool PrintTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintTool");
@@ -91,19 +91,19 @@ namespace Erp.UI.Rpt.RMAForm
             Infragistics.Win.UltraWinToolbars.ButtonTool CopyTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("CopyTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool PasteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("PasteTool");
             Infragistics.Win.UltraWinToolbars.UltraToolbar _NavigationToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Navigation Toolbar");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool _NavigationToolbar_Toolbar_Tool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FileMenu");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("NewTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("DeleteTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool3 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPreviewTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool4 = new Infragistics.Win.UltraWinToolbars.ButtonTool("GenerateTool");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool FileMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FileMenu");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool9 = new Infragistics.Win.UltraWinToolbars.ButtonTool("NewTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool10 = new Infragistics.Win.UltraWinToolbars.ButtonTool("DeleteTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool11 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool12 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPreviewTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool13 = new Infragistics.Win.UltraWinToolbars.ButtonTool("GenerateTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool ExitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ExitTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool _NavigationToolbar_Toolbar_Tool1 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("EditMenu");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool6 = new Infragistics.Win.UltraWinToolbars.ButtonTool("CutTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool7 = new Infragistics.Win.UltraWinToolbars.ButtonTool("CopyTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool8 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PasteTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool _NavigationToolbar_Toolbar_Tool2 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("HelpMenu");
-            Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool9 = new Infragistics.Win.UltraWinToolbars.ButtonTool("AboutTool");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool EditMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("EditMenu");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool15 = new Infragistics.Win.UltraWinToolbars.ButtonTool("CutTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool16 = new Infragistics.Win.UltraWinToolbars.ButtonTool("CopyTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool17 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PasteTool");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool HelpMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("HelpMenu");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool18 = new Infragistics.Win.UltraWinToolbars.ButtonTool("AboutTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool19 = new Infragistics.Win.UltraWinToolbars.ButtonTool("NewTool");
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
@@ -130,7 +130,7 @@ namespace Erp.UI.Rpt.RMAForm
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool28 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPreviewTool");
             Infragistics.Win.Appearance appearance15 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance16 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool _NavigationToolbar_Toolbar_Tool3 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ToolsMenu");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool ToolsMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ToolsMenu");
             Infragistics.Win.UltraWinToolbars.StateButtonTool CustomizeTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("CustomizeTool", "");
             Infragistics.Win.UltraWinToolbars.ButtonTool SaveCustomTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveCustomTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool TransUIUtilTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("TransUIUtilTool");
@@ -191,9 +191,9 @@ namespace Erp.UI.Rpt.RMAForm
             // 
             this.baseStatusBar.Location = new System.Drawing.Point(0, 194);
             this.baseStatusBar.Name = "baseStatusBar";
-            sbpPanel1.Key = "sbpStatus";
-            sbpPanel1.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Spring;
-            resources.ApplyResources(sbpPanel1, "ultraStatusPanel1");
+            sbpPanelStatus.Key = "sbpStatus";
+            sbpPanelStatus.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Spring;
+            resources.ApplyResources(sbpPanelStatus, "ultraStatusPanel1");
             sbpPanelCompany.Key = "sbpCompany";
             sbpPanelCompany.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Automatic;
             resources.ApplyResources(sbpPanelCompany, "ultraStatusPanel2");
@@ -206,7 +206,7 @@ namespace Erp.UI.Rpt.RMAForm
             sbpPanelTime.Style = Infragistics.Win.UltraWinStatusBar.PanelStyle.Time;
             resources.ApplyResources(sbpPanelTime, "ultraStatusPanel4");
             this.baseStatusBar.Panels.AddRange(new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel[] {
-            sbpPanel1,
+            sbpPanelStatus,
             sbpPanelCompany,
             sbpPanelDate,
             sbpPanelTime});
@@ -231,12 +231,12 @@ namespace Erp.UI.Rpt.RMAForm
             popupMenuTool6});
             _MainMenuToolbar.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
             resources.ApplyResources(_MainMenuToolbar, "ultraToolbar1");
-            _TopMenuToolbar.DockedColumn = 0;
-            _TopMenuToolbar.DockedRow = 1;
-            _TopMenuToolbar.FloatingSize = new System.Drawing.Size(210, 22);
+            _StandardToolbar.DockedColumn = 0;
+            _StandardToolbar.DockedRow = 1;
+            _StandardToolbar.FloatingSize = new System.Drawing.Size(210, 22);
             PrintTool.InstanceProps.IsFirstInGroup = true;
             CutTool.InstanceProps.IsFirstInGroup = true;
-            _TopMenuToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            _StandardToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             NewTool,
             DeleteTool,
             PrintTool,
@@ -245,39 +245,39 @@ namespace Erp.UI.Rpt.RMAForm
             CutTool,
             CopyTool,
             PasteTool});
-            _TopMenuToolbar.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
-            resources.ApplyResources(_TopMenuToolbar, "ultraToolbar2");
+            _StandardToolbar.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
+            resources.ApplyResources(_StandardToolbar, "ultraToolbar2");
             _NavigationToolbar.DockedColumn = 1;
             _NavigationToolbar.DockedRow = 1;
             _NavigationToolbar.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
             resources.ApplyResources(_NavigationToolbar, "ultraToolbar3");
             this.baseToolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
             _MainMenuToolbar,
-            _TopMenuToolbar,
+            _StandardToolbar,
             _NavigationToolbar});
-            _NavigationToolbar_Toolbar_Tool.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
-            resources.ApplyResources(_NavigationToolbar_Toolbar_Tool.SharedPropsInternal, "popupMenuTool8.SharedPropsInternal");
-            _NavigationToolbar_Toolbar_Tool.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            ButtonTool,
-            ButtonTool1,
-            ButtonTool2,
-            ButtonTool3,
-            ButtonTool4,
+            FileMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
+            resources.ApplyResources(FileMenu.SharedPropsInternal, "popupMenuTool8.SharedPropsInternal");
+            FileMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            buttonTool9,
+            buttonTool10,
+            buttonTool11,
+            buttonTool12,
+            buttonTool13,
             ExitTool});
-            _NavigationToolbar_Toolbar_Tool.ForceApplyResources = "SharedPropsInternal";
-            _NavigationToolbar_Toolbar_Tool1.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
-            resources.ApplyResources(_NavigationToolbar_Toolbar_Tool1.SharedPropsInternal, "popupMenuTool9.SharedPropsInternal");
-            ButtonTool6.InstanceProps.IsFirstInGroup = true;
-            _NavigationToolbar_Toolbar_Tool1.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            ButtonTool6,
-            ButtonTool7,
-            ButtonTool8});
-            _NavigationToolbar_Toolbar_Tool1.ForceApplyResources = "SharedPropsInternal";
-            _NavigationToolbar_Toolbar_Tool2.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
-            resources.ApplyResources(_NavigationToolbar_Toolbar_Tool2.SharedPropsInternal, "popupMenuTool10.SharedPropsInternal");
-            _NavigationToolbar_Toolbar_Tool2.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            ButtonTool9});
-            _NavigationToolbar_Toolbar_Tool2.ForceApplyResources = "SharedPropsInternal";
+            FileMenu.ForceApplyResources = "SharedPropsInternal";
+            EditMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
+            resources.ApplyResources(EditMenu.SharedPropsInternal, "popupMenuTool9.SharedPropsInternal");
+            buttonTool15.InstanceProps.IsFirstInGroup = true;
+            EditMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            buttonTool15,
+            buttonTool16,
+            buttonTool17});
+            EditMenu.ForceApplyResources = "SharedPropsInternal";
+            HelpMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
+            resources.ApplyResources(HelpMenu.SharedPropsInternal, "popupMenuTool10.SharedPropsInternal");
+            HelpMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            buttonTool18});
+            HelpMenu.ForceApplyResources = "SharedPropsInternal";
             appearance1.Image = ((object)(0));
             buttonTool19.SharedPropsInternal.AppearancesLarge.Appearance = appearance1;
             appearance2.Image = ((object)(0));
@@ -337,17 +337,17 @@ namespace Erp.UI.Rpt.RMAForm
             resources.ApplyResources(buttonTool28.SharedPropsInternal, "buttonTool28.SharedPropsInternal");
             buttonTool28.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlShiftP;
             buttonTool28.ForceApplyResources = "SharedPropsInternal";
-            _NavigationToolbar_Toolbar_Tool3.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
-            resources.ApplyResources(_NavigationToolbar_Toolbar_Tool3.SharedPropsInternal, "popupMenuTool11.SharedPropsInternal");
+            ToolsMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
+            resources.ApplyResources(ToolsMenu.SharedPropsInternal, "popupMenuTool11.SharedPropsInternal");
             CustomizeTool.MenuDisplayStyle = Infragistics.Win.UltraWinToolbars.StateButtonMenuDisplayStyle.DisplayCheckmark;
-            _NavigationToolbar_Toolbar_Tool3.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            ToolsMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             CustomizeTool,
             SaveCustomTool,
             TransUIUtilTool,
             RefreshTranslationTool,
             OptionsTool,
             ResetLayoutsTool});
-            _NavigationToolbar_Toolbar_Tool3.ForceApplyResources = "SharedPropsInternal";
+            ToolsMenu.ForceApplyResources = "SharedPropsInternal";
             resources.ApplyResources(SaveCustomTool1.SharedPropsInternal, "buttonTool34.SharedPropsInternal");
             SaveCustomTool1.ForceApplyResources = "SharedPropsInternal";
             CustomizeTool1.MenuDisplayStyle = Infragistics.Win.UltraWinToolbars.StateButtonMenuDisplayStyle.DisplayCheckmark;
@@ -389,9 +389,9 @@ namespace Erp.UI.Rpt.RMAForm
             resources.ApplyResources(GenerateTool1.SharedPropsInternal, "buttonTool42.SharedPropsInternal");
             GenerateTool1.ForceApplyResources = "SharedPropsInternal";
             this.baseToolbarsManager.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            _NavigationToolbar_Toolbar_Tool,
-            _NavigationToolbar_Toolbar_Tool1,
-            _NavigationToolbar_Toolbar_Tool2,
+            FileMenu,
+            EditMenu,
+            HelpMenu,
             buttonTool19,
             buttonTool20,
             buttonTool21,
@@ -402,7 +402,7 @@ namespace Erp.UI.Rpt.RMAForm
             buttonTool26,
             buttonTool27,
             buttonTool28,
-            _NavigationToolbar_Toolbar_Tool3,
+            ToolsMenu,
             SaveCustomTool1,
             CustomizeTool1,
             logoTool,
