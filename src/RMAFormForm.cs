@@ -643,8 +643,7 @@ namespace Erp.UI.Rpt.RMAForm
             this.detailPanel1.cboSchedule.SetColumnFilter("SchedDesc");
 
             //Bind Archive combo to archive list
-            string tempChecked = trans.GetRptArchiveList();
-            FormFunctions.ComboFillDescrp(tempChecked, dtArchiveList, this.detailPanel1.cboArchive, true);
+            FormFunctions.ComboFillDescrp(trans.GetRptArchiveList(), dtArchiveList, this.detailPanel1.cboArchive, true);
             trans.ReportParmsView.Notify(new EpiNotifyArgs(this, trans.ReportParmsView.Row, trans.ReportParmsView.Column));
         }
         protected override void SetDisplay()

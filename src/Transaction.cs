@@ -100,11 +100,7 @@ namespace Erp.UI.Rpt.RMAForm
         /// <returns></returns>
             protected override bool adapterGetNewParameters()
             {
-            bool params_loaded = true;
-
-            params_loaded = adapter.GetNewParameters();
-
-            return params_loaded;
+            return adapter.GetNewParameters();
             }
 
         /// <summary>
@@ -148,9 +144,7 @@ namespace Erp.UI.Rpt.RMAForm
 		
 		protected override bool adapterGetDefaults()
 		{
-			bool retVal = false;
-			retVal = adapter.GetDefaults();
-			return retVal;
+			return adapter.GetDefaults();
 		}
 		
 		protected override bool adapterSaveDefaults()
