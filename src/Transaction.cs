@@ -72,10 +72,10 @@ namespace Erp.UI.Rpt.RMAForm
             preSubmit();
             return adapter.RunDirect();
 		}
-		protected override void adapterSubmitToAgent( string agentID, long angetSchedNum, int agentTaskNum )
+		protected override void adapterSubmitToAgent( string agentID, long agentSchedNum, int agentTaskNum )
 		{
             preSubmit();
-			adapter.SubmitToAgent( agentID,angetSchedNum,agentTaskNum);			
+			adapter.SubmitToAgent( agentID,agentSchedNum,agentTaskNum);			
 		}
 		
 		protected override void adapterClearDataSets()
@@ -132,9 +132,9 @@ namespace Erp.UI.Rpt.RMAForm
 			NotifyAll(NotifyType.Initialize, ReportParmsView);
 		}
 		
-		protected override void adapterGetParamsFromAgent( string agentID, long angetSchedNum, int agentTaskNum )
+		protected override void adapterGetParamsFromAgent( string agentID, long agentSchedNum, int agentTaskNum )
 		{
-			adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+			adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 		}
 		
 		protected override string adapterGetRptArchiveList()
